@@ -62,9 +62,6 @@ namespace ReplaceText
                     {
                         Data.OSN = str_arr[5];
                         Concat(temp);
-                        // Clearing the flag here makes a third ZROSN behave like the first again
-                        // until ZRST resets it.
-                        Data.zrosn_has_been_here = false;
                         break;
                     }
                 case "ZRST":
