@@ -72,12 +72,12 @@ namespace ReplaceText
                     {
                         // Takes three characters ending three before the end of field 3; a value
                         // shorter than six characters throws here.
-                        string U = str_arr[3].Substring(str_arr[3].Length - 6, 3);
+                        string kps_part = str_arr[3].Substring(str_arr[3].Length - 6, 3);
 
                         // The XOR is true when the line is already consistent: an empty field 6
                         // without "010", or a filled field 6 with "010". Otherwise field 6 is set
                         // for "010" or cleared.
-                        if ((str_arr[6] == "") ^ (U == "010"))
+                        if ((str_arr[6] == "") ^ (kps_part == "010"))
                         {
                             Concat(temp);
                             // Stores the index of the ZRST line just appended so it can be found
@@ -86,7 +86,7 @@ namespace ReplaceText
                         }
                         else
                         {
-                            if (U == "010")
+                            if (kps_part == "010")
                             {
                                 str_arr[6] = "УП-1688";
                                 Data.KC = str_arr[6];
@@ -110,8 +110,8 @@ namespace ReplaceText
                         {
                             // Modal dialog; Data.KC is read back after it closes, so the dialog
                             // must leave the entered code there.
-                            key_form gg = new key_form(); // форма при вызове которой программа запрашивает далее поле КЦ
-                            gg.ShowDialog();
+                            key_form dialog = new key_form(); // форма при вызове которой программа запрашивает далее поле КЦ
+                            dialog.ShowDialog();
                             str_arr[6] = Data.KC;
                             temp = string.Join("|", str_arr) + "\r\n";
                             Data.UFK_list.Add(temp);
