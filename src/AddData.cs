@@ -34,7 +34,7 @@ namespace ReplaceText
                     Data.UFK_list.Add(temp);
                     break;
                 case "ZR":
-                    Zayavka z = new Zayavka(); z.AddZR(str_arr);
+                    new Zayavka().AddZR(str_arr);
                     break;
                 case "ZROSN":
                     // Data.OSN ends up as field 5 of the latest ZROSN line, except the first ZROSN

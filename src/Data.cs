@@ -131,8 +131,7 @@ namespace ReplaceText
         /// </summary>
         public static void SaveFile()
         {
-            String text1 = string.Join("", UFK_list.ToArray());
-            File.WriteAllText(fullname_of_saved_file, text1, Encoding.GetEncoding(1251));
+            File.WriteAllText(fullname_of_saved_file, string.Join("", UFK_list), Encoding.GetEncoding(1251));
         }
 
 
